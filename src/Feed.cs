@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class Feed : MonoBehaviour {
+	
+	private const string AppId = "YOUR_FACEBOOK_APP_ID";
+
+	private string ShareUrl;
+	private int pontosaqui;
+
+
+	void Start() 
+	{
+		// Read once; a later high score is missing from ShareUrl until Start runs again.
+		pontosaqui = PlayerPrefs.GetInt("HighScore");
+		ShareUrl="https://www.facebook.com/dialog/feed?" +
+			"app_id=" + AppId + 
+			"&name=Favela%20Run!" + 
+			"&description=" + pontosaqui + " Pontos! Minha melhor pontuação no Favela Run!" +
+			"&display=popup" +
+			"&caption=Example%20Studio%20-%20studio.example" +
+			"&picture=http://games.example/Games/FavelaRun/256.png" +
+				"&link=http%3A%2F%2Fblog.example/2015/07/favela-run-beta.html" +
+			"&redirect_uri=http://games.example/Games/FavelaRun/FbRedirect.html";
+	}
+	
+	/// <summary>
+	/// Opens the prepared feed dialog in the browser.
+	/// </summary>
+	public void Share()
+	{	
+		Application.OpenURL(ShareUrl);	
+	}
+
+}
