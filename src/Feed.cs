@@ -8,9 +8,11 @@ public class Feed : MonoBehaviour {
 	private int pontosaqui;
 
 
-	void Start() 
-	{
-		// Read once; a later high score is missing from ShareUrl until Start runs again.
+	/// <summary>
+	/// Opens the prepared feed dialog in the browser.
+	/// </summary>
+	public void Share()
+	{	
 		pontosaqui = PlayerPrefs.GetInt("HighScore");
 		ShareUrl="https://www.facebook.com/dialog/feed?" +
 			"app_id=" + AppId + 
@@ -21,13 +23,6 @@ public class Feed : MonoBehaviour {
 			"&picture=http://games.example/Games/FavelaRun/256.png" +
 				"&link=http%3A%2F%2Fblog.example/2015/07/favela-run-beta.html" +
 			"&redirect_uri=http://games.example/Games/FavelaRun/FbRedirect.html";
-	}
-	
-	/// <summary>
-	/// Opens the prepared feed dialog in the browser.
-	/// </summary>
-	public void Share()
-	{	
 		Application.OpenURL(ShareUrl);	
 	}
 

@@ -7,7 +7,7 @@ public class LoadAllScores : MonoBehaviour {
 	public static string texto;
 	public int PublishedScore;
 	public string[] top10Scores;	//array
-	public string db_url = "http://games.example"; //online db
+	public string db_url = "http://games.example/"; //online db
 
 	public void Start(){
 		StartCoroutine(this.LoadScores());
@@ -28,7 +28,7 @@ public class LoadAllScores : MonoBehaviour {
 
 public class LoadScores : MonoBehaviour {
 
-	public string db_url = "http://games.example"; //online db
+	public string db_url = "http://games.example/"; //online db
 
 	public void Start(){
 		StartCoroutine(Load());
