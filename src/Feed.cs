@@ -17,7 +17,7 @@ public class Feed : MonoBehaviour {
 		ShareUrl="https://www.facebook.com/dialog/feed?" +
 			"app_id=" + AppId + 
 			"&name=Favela%20Run!" + 
-			"&description=" + pontosaqui + " Pontos! Minha melhor pontuação no Favela Run!" +
+			"&description=" + System.Uri.EscapeDataString(pontosaqui + " Pontos! Minha melhor pontuação no Favela Run!") +
 			"&display=popup" +
 			"&caption=Example%20Studio%20-%20studio.example" +
 			"&picture=http://games.example/Games/FavelaRun/256.png" +

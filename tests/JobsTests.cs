@@ -67,7 +67,7 @@ public class JobsTests {
 		objeto.AddComponent<Feed>();
 		objeto.SendMessage("Start");
 		PlayerPrefs.SetInt("HighScore", 99);
-		Assert.Contains("&description=99 Pontos!", Saida(objeto.GetComponent<Feed>().Share));
+		Assert.Contains("&description=99%20Pontos%21", Saida(objeto.GetComponent<Feed>().Share));
 	}
 
 	[Fact]
