@@ -16,8 +16,7 @@ public class HeroName : MonoBehaviour {
 	/// A saved name skips straight to SceneToLoad, so the name is entered once.
 	/// </summary>
 	void Awake() {
-		string tempName = PlayerPrefs.GetString("PlayerName");
-		if (tempName == string.Empty)     {
+		if (PlayerPrefs.GetString("PlayerName") == string.Empty)     {
 			Debug.Log("Sem Nomes Salvos");
 		}
 		else{
