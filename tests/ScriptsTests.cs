@@ -5,7 +5,7 @@ using UnityEngine.UI;
 using Xunit;
 
 // One class: the tests share standard output and PlayerPrefs, so run one at a time.
-public class JobsTests {
+public class ScriptsTests {
 	static string Saida(Action acao) {
 		StringWriter saida = new StringWriter();
 		Console.SetOut(saida);
